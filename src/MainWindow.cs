@@ -127,7 +127,7 @@ public partial class MainWindow: Gtk.Window
     protected void osChanged(object sender, EventArgs e)
     {
         string[] args = { "Windows", "Linux" };
-        
+        osNumber = cmbOS.Active;
     }
 
     /// <summary>

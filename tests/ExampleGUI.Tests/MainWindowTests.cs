@@ -83,6 +83,14 @@ namespace ExampleGUI.Tests
 		}
 
 		[Fact]
+		public void ChoosingAnOperatingSystemKeepsItsIndex ()
+		{
+			Widget<ComboBox> ("cmbOS").Active = 1;
+
+			Assert.Equal (1, Widget<int> ("osNumber"));
+		}
+
+		[Fact]
 		public void ClosingTheWindowEndsTheMainLoop ()
 		{
 			bool handled = false, timedOut = false;
