@@ -45,7 +45,8 @@ public partial class MainWindow: Gtk.Window
     {
         string exe = "/C netstat -an > ipConfig.txt";
         // WaitForExit is needed so the file is complete before it is read back.
-        Process.Start("CMD.exe", exe).WaitForExit();
+        using (Process netstat = Process.Start("CMD.exe", exe))
+            netstat.WaitForExit();
 
         outputCleaner();
 
@@ -59,7 +60,8 @@ public partial class MainWindow: Gtk.Window
     protected void updateConnections()
     {
         string exe = "/C netstat -s > activeCon.txt";
-        Process.Start("CMD.exe", exe).WaitForExit();
+        using (Process netstat = Process.Start("CMD.exe", exe))
+            netstat.WaitForExit();
 
         connectionExtractor();
 
@@ -174,7 +176,7 @@ public partial class MainWindow: Gtk.Window
 
     protected void updateConView()
     {
-        IEnumerable<string> activeLines = File.ReadLines("activeNums.txt");
+        IEnumerable<string> activeLines = File.ReadAllLines("activeNums.txt");
         string[] lines;
         using (TextReader reader = File.OpenText("activeNums.txt"))
         {
