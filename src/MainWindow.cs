@@ -181,14 +181,12 @@ public partial class MainWindow: Gtk.Window
         using (TextReader reader = File.OpenText("activeNums.txt"))
         {
             string text = reader.ReadLine();
-            // Splitting on single spaces keeps an empty entry for each extra space, so the field
-            // position depends on the exact spacing of the line.
-            lines = text.Split(' ');
+            // Splitting on runs of spaces leaves the count as the last field, whatever the spacing;
+            // an empty file (no Active line) leaves no field and an empty view.
+            lines = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        // Throws if the line splits into fewer than 29 parts; ReadLine returns null for an empty
-        // file, so the Split call above would fail first.
-        textview1.Buffer.Text = lines[28];
+        textview1.Buffer.Text = lines.LastOrDefault() ?? "";
 
         
     }

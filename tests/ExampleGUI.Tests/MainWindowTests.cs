@@ -50,6 +50,19 @@ namespace ExampleGUI.Tests
 			Assert.DoesNotContain ("UDP", Table ());
 		}
 
+		[Theory]
+		[InlineData ("\nTCP Statistics for IPv4\n\n  Active Opens = 5\n", "5")]
+		[InlineData ("\nTCP Statistics for IPv4\n\n", "")]
+		public void ActiveOpensCountIsReadWhateverTheSpacingOrWithoutAnActiveLine (string statistics, string count)
+		{
+			File.WriteAllText ("activeCon.txt", statistics);
+
+			typeof (MainWindow).GetMethod ("connectionExtractor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (window, null);
+			typeof (MainWindow).GetMethod ("updateConView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (window, null);
+
+			Assert.Equal (count, Widget<TextView> ("textview1").Buffer.Text);
+		}
+
 		[Fact]
 		public void UpdateConnectionsListShowsANewListener ()
 		{
