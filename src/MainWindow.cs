@@ -211,12 +211,16 @@ public partial class MainWindow: Gtk.Window
             // The parsed address, not the raw entry text, is placed on the command line.
             exe = "/C route DELETE " + parsedAddress.ToString();
 
-            // Not awaited, so the success message appears whatever the command's result.
-            Process.Start("CMD.exe", exe);
+            // Awaited, so the success message appears only when the command succeeds.
+            using (Process routeDelete = Process.Start("CMD.exe", exe))
+            {
+                routeDelete.WaitForExit();
 
-            ipContent.Buffer.Text = "\n\n\n\n\n\n " + 
-                                    "\t\t\t\tIP Address: (" + ipAddress + ")\n\n " + 
-                                    "\t\t\t\t Has been successfully blocked! ";
+                ipContent.Buffer.Text = "\n\n\n\n\n\n " + 
+                                        "\t\t\t\tIP Address: (" + ipAddress + ")\n\n " + 
+                                        (routeDelete.ExitCode == 0 ? "\t\t\t\t Has been successfully blocked! "
+                                                                   : "\t\t Could not be blocked. Try a different IP address. ");
+            }
         }
         
         else

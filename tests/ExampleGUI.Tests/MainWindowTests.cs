@@ -81,10 +81,17 @@ namespace ExampleGUI.Tests
 			}
 		}
 
+		public static TheoryData<string, string> Typed = new TheoryData<string, string> {
+			// The destination of the first route on this machine, which route DELETE finds.
+			{ new IPAddress (Convert.ToInt64 (File.ReadLines ("/proc/net/route").ElementAt (1).Split ('\t') [1], 16)).ToString (), "Has been successfully blocked!" },
+			// No route has it, so route DELETE fails.
+			{ "198.51.100.7", "Could not be blocked" },
+			{ "", "Could not be blocked" },
+			{ "abc.1", "Could not be blocked" },
+		};
+
 		[Theory]
-		[InlineData ("192.0.2.7", "Has been successfully blocked!")]
-		[InlineData ("", "Could not be blocked")]
-		[InlineData ("abc.1", "Could not be blocked")]
+		[MemberData (nameof (Typed))]
 		public void BlockIpReportsWhetherTheAddressWasBlocked (string typed, string message)
 		{
 			Widget<Entry> ("entry1").Text = typed;
