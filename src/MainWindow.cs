@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Net;
 using System.IO;
 using Gtk;
@@ -128,7 +126,6 @@ public partial class MainWindow: Gtk.Window
 
     protected void osChanged(object sender, EventArgs e)
     {
-        string[] args = { "Windows", "Linux" };
         osNumber = cmbOS.Active;
     }
 
@@ -144,13 +141,6 @@ public partial class MainWindow: Gtk.Window
                          select line;
 
         File.WriteAllLines("ipConfig.txt", ipConlines);
-
-        var ipConList = from line in oldFile
-                        let lineInfo = new { Line = line, Words = line.Split(' ') }
-                        where !lineInfo.Words.Contains("UDP")
-                        select lineInfo.Line;
-                        
-                        
     }
 
     /// <summary>
@@ -165,18 +155,10 @@ public partial class MainWindow: Gtk.Window
                              select line;
 
         File.WriteAllLines("activeNums.txt", activeConlines);
-
-        var activeConList = from line in oldFile
-                            let lineInfo = new {Line = line, Words = line.Split(' ')}
-                            where lineInfo.Words.Contains("Active")
-                            select lineInfo.Line;
-
-       
     }
 
     protected void updateConView()
     {
-        IEnumerable<string> activeLines = File.ReadAllLines("activeNums.txt");
         string[] lines;
         using (TextReader reader = File.OpenText("activeNums.txt"))
         {
