@@ -6,7 +6,7 @@ public partial class MainWindow : global::Gtk.Window
 	
 	private global::Gtk.Label label2;
 	
-	private global::Gtk.Entry entry1;
+	private global::Gtk.Entry ipEntry;
 	
 	private global::Gtk.ScrolledWindow GtkScrolledWindow;
 	
@@ -34,7 +34,7 @@ public partial class MainWindow : global::Gtk.Window
 	
 	private global::Gtk.ScrolledWindow GtkScrolledWindow1;
 	
-	private global::Gtk.TextView textview1;
+	private global::Gtk.TextView conView;
 	
 	private global::Gtk.Button btnBlock;
 	
@@ -74,15 +74,15 @@ public partial class MainWindow : global::Gtk.Window
 		w1.X = 40;
 		w1.Y = 630;
 		// Container child fixed1.Gtk.Fixed+FixedChild
-		this.entry1 = new global::Gtk.Entry ();
-		this.entry1.WidthRequest = 280;
-		this.entry1.CanFocus = true;
-		this.entry1.Name = "entry1";
-		this.entry1.IsEditable = true;
+		this.ipEntry = new global::Gtk.Entry ();
+		this.ipEntry.WidthRequest = 280;
+		this.ipEntry.CanFocus = true;
+		this.ipEntry.Name = "ipEntry";
+		this.ipEntry.IsEditable = true;
 		// The invisible character only shows if the entry's visibility is turned off.
-		this.entry1.InvisibleChar = '●';
-		this.fixed1.Add (this.entry1);
-		global::Gtk.Fixed.FixedChild w2 = ((global::Gtk.Fixed.FixedChild)(this.fixed1 [this.entry1]));
+		this.ipEntry.InvisibleChar = '●';
+		this.fixed1.Add (this.ipEntry);
+		global::Gtk.Fixed.FixedChild w2 = ((global::Gtk.Fixed.FixedChild)(this.fixed1 [this.ipEntry]));
 		w2.X = 35;
 		w2.Y = 662;
 		// Container child fixed1.Gtk.Fixed+FixedChild
@@ -192,19 +192,19 @@ public partial class MainWindow : global::Gtk.Window
 		this.GtkScrolledWindow1.Name = "GtkScrolledWindow1";
 		this.GtkScrolledWindow1.ShadowType = global::Gtk.ShadowType.In;
 		// Container child GtkScrolledWindow1.Gtk.Container+ContainerChild
-		this.textview1 = new global::Gtk.TextView ();
+		this.conView = new global::Gtk.TextView ();
 		// This starting value is shown until the constructor's first updateConnections call
 		// replaces it.
-		this.textview1.Buffer.Text = "472";
-		this.textview1.CanFocus = true;
-		this.textview1.Name = "textview1";
+		this.conView.Buffer.Text = "472";
+		this.conView.CanFocus = true;
+		this.conView.Name = "conView";
 		// Read-only display; only updateConView changes its text.
-		this.textview1.Editable = false;
-		this.textview1.CursorVisible = false;
-		this.textview1.Overwrite = true;
-		this.textview1.AcceptsTab = false;
-		this.textview1.Justification = global::Gtk.Justification.Center;
-		this.GtkScrolledWindow1.Add (this.textview1);
+		this.conView.Editable = false;
+		this.conView.CursorVisible = false;
+		this.conView.Overwrite = true;
+		this.conView.AcceptsTab = false;
+		this.conView.Justification = global::Gtk.Justification.Center;
+		this.GtkScrolledWindow1.Add (this.conView);
 		this.fixed1.Add (this.GtkScrolledWindow1);
 		global::Gtk.Fixed.FixedChild w16 = ((global::Gtk.Fixed.FixedChild)(this.fixed1 [this.GtkScrolledWindow1]));
 		w16.X = 338;

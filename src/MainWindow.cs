@@ -159,16 +159,16 @@ public partial class MainWindow: Gtk.Window
 
     protected void updateConView()
     {
-        string[] lines;
+        string[] words;
         using (TextReader reader = File.OpenText("activeNums.txt"))
         {
             string text = reader.ReadLine();
             // Splitting on runs of spaces leaves the count as the last field, whatever the spacing;
             // an empty file (no Active line) leaves no field and an empty view.
-            lines = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            words = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        textview1.Buffer.Text = lines.LastOrDefault() ?? "";
+        conView.Buffer.Text = words.LastOrDefault() ?? "";
 
         
     }
@@ -180,7 +180,7 @@ public partial class MainWindow: Gtk.Window
     protected void notifyOfBlock()
     {
         string exe;
-        string ipAddress = entry1.Text;
+        string ipAddress = ipEntry.Text;
         IPAddress parsedAddress = null;
 
         // Needs at least one of these characters plus a successful parse; TryParse also accepts

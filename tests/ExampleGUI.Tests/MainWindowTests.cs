@@ -45,7 +45,7 @@ namespace ExampleGUI.Tests
 		{
 			string activeOpens = File.ReadLines ("activeCon.txt").First (line => line.Contains ("Active Opens"));
 
-			Assert.Equal (activeOpens.Split ('=') [1].Trim (), Widget<TextView> ("textview1").Buffer.Text);
+			Assert.Equal (activeOpens.Split ('=') [1].Trim (), Widget<TextView> ("conView").Buffer.Text);
 			Assert.Contains ("  TCP    ", Table ());
 			Assert.DoesNotContain ("UDP", Table ());
 		}
@@ -60,7 +60,7 @@ namespace ExampleGUI.Tests
 			typeof (MainWindow).GetMethod ("connectionExtractor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (window, null);
 			typeof (MainWindow).GetMethod ("updateConView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (window, null);
 
-			Assert.Equal (count, Widget<TextView> ("textview1").Buffer.Text);
+			Assert.Equal (count, Widget<TextView> ("conView").Buffer.Text);
 		}
 
 		[Fact]
@@ -94,7 +94,7 @@ namespace ExampleGUI.Tests
 		[MemberData (nameof (Typed))]
 		public void BlockIpReportsWhetherTheAddressWasBlocked (string typed, string message)
 		{
-			Widget<Entry> ("entry1").Text = typed;
+			Widget<Entry> ("ipEntry").Text = typed;
 
 			Widget<Button> ("btnBlock").Click ();
 
